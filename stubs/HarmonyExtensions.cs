@@ -1,0 +1,16 @@
+// Stand-in for HarmonyX's Harmony.CreateAndPatchAll, which BepInEx ships and Lib.Harmony lacks.
+using System;
+using HarmonyLib;
+
+public static class HarmonyExtensions
+{
+    extension(Harmony)
+    {
+        public static Harmony CreateAndPatchAll(Type type, string harmonyInstanceId)
+        {
+            Harmony harmony = new Harmony(harmonyInstanceId ?? Guid.NewGuid().ToString());
+            harmony.CreateClassProcessor(type).Patch();
+            return harmony;
+        }
+    }
+}
