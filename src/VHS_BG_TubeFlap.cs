@@ -48,9 +48,9 @@ namespace sellelia.HSProdukt_VHS_2
         [HarmonyLib.HarmonyPrefix]
         public static void LauncherFirePatch(AttachableBreakActions __instance,FVRViveHand hand, bool fromInterface, FVRInteractiveObject o)
         {
-            VHS_BG_TubeFlap RD;
+            VHS_BG_TubeFlap flap;
             // Launchers without a registered flap are left untouched.
-            if(_existingVHS_BGTubeFlap.TryGetValue(__instance, out RD))
+            if(_existingVHS_BGTubeFlap.TryGetValue(__instance, out flap))
             {
                 // Streamlined mode reads the B/Y button; otherwise the touchpad must be both
                 // pressed and pushed west.
@@ -58,22 +58,22 @@ namespace sellelia.HSProdukt_VHS_2
                 {
                     if (hand.Input.BYButtonPressed)
                     {
-                        RD.IsPressed = true;
+                        flap.IsPressed = true;
                     }
                     else
                     {
-                        RD.IsPressed = false;
+                        flap.IsPressed = false;
                     }
                 }
                 else
                 {
                     if (hand.Input.TouchpadPressed && hand.Input.TouchpadWestPressed)
                     {
-                        RD.IsPressed = true;
+                        flap.IsPressed = true;
                     }
                     else
                     {
-                        RD.IsPressed = false;
+                        flap.IsPressed = false;
                     }
                 }
             } 
