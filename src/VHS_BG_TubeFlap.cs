@@ -24,7 +24,7 @@ namespace sellelia.HSProdukt_VHS_2
         {
             // Runs once, on first use of this type, so the patch is applied once however many
             // flaps exist.
-            HarmonyLib.Harmony.CreateAndPatchAll(typeof(VHS_BG_TubeFlap), null);
+            HarmonyLib.Harmony.CreateAndPatchAll(typeof(VHS_BG_TubeFlap));
         }
 
         public void Awake()

@@ -6,7 +6,7 @@ public static class HarmonyExtensions
 {
     extension(Harmony)
     {
-        public static Harmony CreateAndPatchAll(Type type, string harmonyInstanceId)
+        public static Harmony CreateAndPatchAll(Type type, string harmonyInstanceId = null)
         {
             Harmony harmony = new Harmony(harmonyInstanceId ?? Guid.NewGuid().ToString());
             harmony.CreateClassProcessor(type).Patch();
